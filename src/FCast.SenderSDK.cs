@@ -51,14 +51,14 @@ namespace FCast.SenderSDK {
         }
 
         protected void FreeRustArcPtr() {
-            _UniffiHelpers.RustCall(_status =>
+            _UniffiHelpers.RustCall((ref UniffiRustCallStatus _status) =>
             {
                 _UniFFILib.uniffi_fcast_sender_sdk_fn_free_castcontext(pointer, ref _status);
             });
         }
 
         protected ulong CloneRustArcPtr() {
-            return _UniffiHelpers.RustCall(_status =>
+            return _UniffiHelpers.RustCall((ref UniffiRustCallStatus _status) =>
             {
                 return _UniFFILib.uniffi_fcast_sender_sdk_fn_clone_castcontext(pointer, ref _status);
             });
@@ -152,7 +152,7 @@ namespace FCast.SenderSDK {
         public CastingDevice CreateDeviceFromInfo(DeviceInfo info) {
             return CallWithPointer((thisPtr) =>
             {
-                return FfiConverterTypeCastingDevice.INSTANCE.Lift(_UniffiHelpers.RustCall(_status =>
+                return FfiConverterTypeCastingDevice.INSTANCE.Lift(_UniffiHelpers.RustCall((ref UniffiRustCallStatus _status) =>
                 {
                     return _UniFFILib.uniffi_fcast_sender_sdk_fn_method_castcontext_create_device_from_info(thisPtr,
                         FfiConverterTypeDeviceInfo.INSTANCE.Lower(info), ref _status);
@@ -171,7 +171,7 @@ namespace FCast.SenderSDK {
         public void StartDiscovery(DeviceDiscovererEventHandler eventHandler) {
             CallWithPointer((thisPtr) =>
             {
-                _UniffiHelpers.RustCall(_status =>
+                _UniffiHelpers.RustCall((ref UniffiRustCallStatus _status) =>
                 {
                     _UniFFILib.uniffi_fcast_sender_sdk_fn_method_castcontext_start_discovery(thisPtr,
                         FfiConverterTypeDeviceDiscovererEventHandler.INSTANCE.Lower(eventHandler), ref _status);

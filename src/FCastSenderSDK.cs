@@ -558,6 +558,7 @@ internal class FfiConverterTypeParseIpAddrError: FfiConverterRustBuffer<ParseIpA
     public override void Write(ParseIpAddrException value, BigEndianStream stream) {
         if (value is ParseIpAddrException.FailedToParse) {
             stream.WriteInt(1);
+            FfiConverterString.INSTANCE.Write(value.Message, stream);
             return;
         }
         throw new InternalException(String.Format("invalid error value '{0}' in FfiConverterTypeParseIpAddrError.Write()", value));
