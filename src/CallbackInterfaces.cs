@@ -121,7 +121,7 @@ internal class UniffiCallbackInterfaceDeviceDiscovererEventHandler {
 }
 
 internal class UniffiCallbackInterfaceFwrtcSignaller {
-    static ConcurrentHandleMap<FwrtcSignaller> HandleMap => FfiConverterTypeFWRTCSignaller.INSTANCE.handleMap;
+    static ConcurrentHandleMap<FwrtcSignaller> HandleMap => FfiConverterTypeFwrtcSignaller.INSTANCE.handleMap;
 
     private static _UniFFILib.UniffiCallbackInterfaceFwrtcSignallerMethod0 _m0 = SetOfferSink;
     private static _UniFFILib.UniffiCallbackInterfaceFwrtcSignallerMethod1 _m1 = OnAnswerReceived;
@@ -215,10 +215,10 @@ internal class FfiConverterCallbackInterface<T>: FfiConverter<T, ulong> where T 
     public override void Write(T value, BigEndianStream stream) => stream.WriteULong(Lower(value));
 }
 
-internal class FfiConverterTypeFWRTCSignaller: FfiConverterCallbackInterface<FwrtcSignaller> {
-    public static FfiConverterTypeFWRTCSignaller INSTANCE = new FfiConverterTypeFWRTCSignaller();
+internal class FfiConverterTypeFwrtcSignaller: FfiConverterCallbackInterface<FwrtcSignaller> {
+    public static FfiConverterTypeFwrtcSignaller INSTANCE = new FfiConverterTypeFwrtcSignaller();
 
-    static FfiConverterTypeFWRTCSignaller() {
+    static FfiConverterTypeFwrtcSignaller() {
         UniffiCallbackInterfaceFwrtcSignaller.Register();
     }
 }

@@ -465,7 +465,7 @@ public class CastingDevice : ICastingDevice, IDisposable
             {
                 _UniFFILib.uniffi_fcast_sender_sdk_fn_method_castingdevice_start_mirroring_session(
             thisPtr,
-            FfiConverterTypeFWRTCSignaller.INSTANCE.Lower(signaller), ref _status);
+            FfiConverterTypeFwrtcSignaller.INSTANCE.Lower(signaller), ref _status);
             });
         }
         );

@@ -473,7 +473,7 @@ namespace FCast.SenderSDK {
                 _UniffiHelpers.RustCallWithError<CastingDeviceException>(FfiConverterTypeCastingDeviceError.INSTANCE, (ref UniffiRustCallStatus _status) =>
                 _UniFFILib.uniffi_fcast_sender_sdk_fn_method_chromecastdevice_start_mirroring_session(
                     thisPtr,
-                    FfiConverterTypeFWRTCSignaller.INSTANCE.Lower(sig), ref _status)
+                    FfiConverterTypeFwrtcSignaller.INSTANCE.Lower(sig), ref _status)
                 );
             }
             );

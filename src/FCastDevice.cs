@@ -589,7 +589,7 @@ _UniFFILib.uniffi_fcast_sender_sdk_fn_method_fcastdevice_set_progress_update_int
             _UniffiHelpers.RustCallWithError<CastingDeviceException>(FfiConverterTypeCastingDeviceError.INSTANCE, (ref UniffiRustCallStatus _status) =>
 _UniFFILib.uniffi_fcast_sender_sdk_fn_method_fcastdevice_start_mirroring_session(
         thisPtr,
-        FfiConverterTypeFWRTCSignaller.INSTANCE.Lower(signaller)
+        FfiConverterTypeFwrtcSignaller.INSTANCE.Lower(signaller)
         ,ref _status)
         )
         );

@@ -520,7 +520,7 @@ public record V6 : IpAddr, System.IEquatable<V6> {
 /// one.
 /// </summary>
 class FfiConverterTypeIpAddr: FfiConverterRustBuffer<IpAddr> {
-    public static new FfiConverterRustBuffer<IpAddr> INSTANCE = new FfiConverterTypeIpAddr();
+    public static FfiConverterRustBuffer<IpAddr> INSTANCE = new FfiConverterTypeIpAddr();
 
     /// <summary>
     /// The tag is read first. Arguments are evaluated left to right, so the octets land in O1..O16
