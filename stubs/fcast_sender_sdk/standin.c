@@ -1,7 +1,7 @@
 /* Stand-in for the native fcast_sender_sdk core and the receivers it talks to; not the real
  * library. It keeps real state per object, decodes what the C# bindings encode, and answers as a
- * receiver would, through the callback tables the C# side registers. Behaviour: the project's
- * STANDIN.md; wire rules: WIRE.md. Built by the project's build as libfcast_sender_sdk.so. */
+ * receiver would, through the callback tables the C# side registers.
+ * Built by the project's build as libfcast_sender_sdk.so. */
 #define _GNU_SOURCE
 #include <arpa/inet.h>
 #include <pthread.h>
